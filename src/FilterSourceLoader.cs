@@ -10,7 +10,7 @@ using System.Xml.Serialization;
 /// Reads saved filter-source definitions from XML; each call appends to FilterSources, so loading
 /// twice keeps the earlier entries.
 /// </summary>
-class FilterSourceLoader
+public class FilterSourceLoader
 {
     public List<udFilterSourceData> FilterSources = new List<udFilterSourceData>();
 
