@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Xml.Serialization;
+using Agda.AgdaPS.Utdata.Common;
 using DatadefinitionExport;
 
 // The update package: fill it, serialize it with BinaryFormatter, read it back.
@@ -27,4 +29,17 @@ foreach (StoredProcedure sp in tillbaka.SparadeProcedurer)
 foreach (ExternalPlugin plugin in tillbaka.ExternaPlugin)
 {
     Console.WriteLine("Plugin " + plugin.Namn + ": " + plugin.DLL.Length + " bytes");
+}
+
+// Saved filter sources: save two with XmlSerializer, then load them with FilterSourceLoader.
+udFilterSourceBase bas = new udFilterSourceBase();
+bas.FilterSources.Add(new udFilterSourceData { Namn = "Kunder", Sql = "SELECT Namn FROM Kund" });
+bas.FilterSources.Add(new udFilterSourceData { Namn = "Orter", Sql = "SELECT Ort FROM Adress" });
+MemoryStream sparat = new MemoryStream();
+new XmlSerializer(typeof(udFilterSourceBase)).Serialize(sparat, bas);
+FilterSourceLoader loader = new FilterSourceLoader();
+loader.LoadFilterSources(sparat);
+foreach (udFilterSourceData kalla in loader.FilterSources)
+{
+    Console.WriteLine("Filter source " + kalla.Namn + ": " + kalla.Sql);
 }
