@@ -14,12 +14,12 @@ public class FilterSourceLoader
 {
     public List<udFilterSourceData> FilterSources = new List<udFilterSourceData>();
 
-    private XmlDocument curentXML;
+    private XmlDocument currentXML;
 
     public XmlDocument CurrentXML
     {
-        get { return curentXML; }
-        set { curentXML = value; }
+        get { return currentXML; }
+        set { currentXML = value; }
     }
 
     private udFilterSourceBase udBase;
