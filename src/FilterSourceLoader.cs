@@ -34,14 +34,12 @@ public class FilterSourceLoader
         this.CurrentXML = new XmlDocument();
         // Rewind first, since a stream just written to sits at its end and Load would see no XML.
         mem.Seek(0, SeekOrigin.Begin);
-        XmlReader xmlr = XmlReader.Create(mem);
-        CurrentXML.Load(xmlr);
+        CurrentXML.Load(XmlReader.Create(mem));
 
 
         // Each anyType element under FilterSources becomes one entry; if none match, the list is
         // left as it was.
-        XmlNodeList lst = CurrentXML.SelectNodes("//FilterSources/anyType");
-        foreach (XmlNode node in lst)
+        foreach (XmlNode node in CurrentXML.SelectNodes("//FilterSources/anyType"))
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("<?xml version=\"1.0\"?>");
